@@ -1,0 +1,27 @@
+namespace WelraVan
+{
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    [TypeLibType((short) 0x10), ClassInterface(ClassInterfaceType.None)]
+    public sealed class __xnTimer_SinkHelper : __xnTimer
+    {
+        // Fields
+        public __xnTimer_OnTimerEventHandler m_OnTimerDelegate;
+        public int m_dwCookie;
+
+        // Methods
+        internal __xnTimer_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnTimerDelegate = null;
+        }
+
+        public void OnTimer()
+        {
+            if (m_OnTimerDelegate != null)
+                m_OnTimerDelegate();
+            return;
+        }
+    }
+}

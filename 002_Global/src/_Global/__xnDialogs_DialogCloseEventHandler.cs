@@ -1,0 +1,7 @@
+namespace WelraVan
+{
+    using System.Runtime.InteropServices;
+
+    [ComVisible(false)]
+    public delegate void __xnDialogs_DialogCloseEventHandler();
+}
