@@ -13,6 +13,15 @@ namespace WelraVan
         private ArrayList m_aEventSinkHelpers;
         private IConnectionPoint m_ConnectionPoint;
 
+        // Events
+        event __xnDialogs_WMCommandEventHandler __xnDialogs_Event.WMCommand { add { add_WMCommand(value); } remove { remove_WMCommand(value); } }
+        event __xnDialogs_InitDialogEventHandler __xnDialogs_Event.InitDialog { add { add_InitDialog(value); } remove { remove_InitDialog(value); } }
+        event __xnDialogs_FileChangeEventHandler __xnDialogs_Event.FileChange { add { add_FileChange(value); } remove { remove_FileChange(value); } }
+        event __xnDialogs_FolderChangeEventHandler __xnDialogs_Event.FolderChange { add { add_FolderChange(value); } remove { remove_FolderChange(value); } }
+        event __xnDialogs_DialogOKEventHandler __xnDialogs_Event.DialogOK { add { add_DialogOK(value); } remove { remove_DialogOK(value); } }
+        event __xnDialogs_TypeChangeEventHandler __xnDialogs_Event.TypeChange { add { add_TypeChange(value); } remove { remove_TypeChange(value); } }
+        event __xnDialogs_DialogCloseEventHandler __xnDialogs_Event.DialogClose { add { add_DialogClose(value); } remove { remove_DialogClose(value); } }
+
         // Methods
         public __xnDialogs_EventProvider(object pointContainer)
         {
@@ -416,6 +425,25 @@ namespace WelraVan
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    foreach (__xnDialogs_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }

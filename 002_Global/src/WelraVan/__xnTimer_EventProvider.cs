@@ -13,6 +13,9 @@ namespace WelraVan
         private ArrayList m_aEventSinkHelpers;
         private IConnectionPoint m_ConnectionPoint;
 
+        // Events
+        event __xnTimer_OnTimerEventHandler __xnTimer_Event.OnTimer { add { add_OnTimer(value); } remove { remove_OnTimer(value); } }
+
         // Methods
         public __xnTimer_EventProvider(object parameter)
         {
@@ -86,6 +89,25 @@ namespace WelraVan
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    foreach (__xnTimer_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }

@@ -18,6 +18,12 @@ namespace NorvoRa
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void __xnErrors_OnErrorEventHandler([System.Runtime.InteropServices.In] int ErrNumber, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrDescription, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrSource, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrHelpFile, [System.Runtime.InteropServices.In] int ErrHelpContext, [System.Runtime.InteropServices.In] int LastDllError);
 
+    [ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider)), ComVisible(false), TypeLibType((short)16)]
+    public interface __xnErrors_Event
+    {
+        event __xnErrors_OnErrorEventHandler OnError;
+    }
+
     internal sealed partial class __xnErrors_EventProvider : __xnErrors_Event, IDisposable
     {
         private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -46,10 +52,33 @@ namespace NorvoRa
             }
         }
 
+        event __xnErrors_OnErrorEventHandler __xnErrors_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
+
         public void Dispose()
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    foreach (__xnErrors_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
         }
 
         private void Init()

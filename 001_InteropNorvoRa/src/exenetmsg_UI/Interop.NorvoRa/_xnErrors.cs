@@ -29,6 +29,13 @@ namespace NorvoRa
     }
 
     [ComImport]
+    [Guid("F5CBA6CA-DAB4-4579-9CE1-4E78A17B73C8")]
+    [CoClass(typeof(xnErrorsClass))]
+    public interface xnErrors : _xnErrors, __xnErrors_Event
+    {
+    }
+
+    [ComImport]
     [Guid("870F597B-A997-4652-98CF-B81266D0E99F")]
     [ComSourceInterfaces("NorvoRa.__xnErrors\0\0"), TypeLibType((short)2), ClassInterface((short)0)]
     public class xnErrorsClass : _xnErrors, xnErrors, __xnErrors_Event
@@ -45,6 +52,8 @@ namespace NorvoRa
 
         [DispId(0x6003001C), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Finalize();
+
+        public virtual extern event __xnErrors_OnErrorEventHandler OnError;
     }
 
     [Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType((short)0x10)]
