@@ -6,8 +6,8 @@ namespace NorvoRa
 {
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("BD804C8A-A372-419D-B7AF-47B7CF9BFB7D")]
-    [System.Runtime.InteropServices.TypeLibType((short)0x1090)]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
+    [System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnErrors
     {
         [System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -18,7 +18,7 @@ namespace NorvoRa
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void __xnErrors_OnErrorEventHandler([System.Runtime.InteropServices.In] int ErrNumber, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrDescription, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrSource, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrHelpFile, [System.Runtime.InteropServices.In] int ErrHelpContext, [System.Runtime.InteropServices.In] int LastDllError);
 
-    [ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider)), ComVisible(false), TypeLibType((short)16)]
+    [ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface __xnErrors_Event
     {
         event __xnErrors_OnErrorEventHandler OnError;
@@ -134,7 +134,7 @@ namespace NorvoRa
         }
     }
 
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public sealed class __xnErrors_SinkHelper : __xnErrors
     {

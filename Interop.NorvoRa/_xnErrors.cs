@@ -7,7 +7,7 @@ namespace NorvoRa
 {
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("F5CBA6CA-DAB4-4579-9CE1-4E78A17B73C8")]
-    [System.Runtime.InteropServices.TypeLibType((short)0x10d0)]
+    [System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnErrors
     {
         [System.Runtime.InteropServices.DispIdAttribute(0x60030010)]
@@ -37,7 +37,7 @@ namespace NorvoRa
 
     [ComImport]
     [Guid("870F597B-A997-4652-98CF-B81266D0E99F")]
-    [ComSourceInterfaces("NorvoRa.__xnErrors\0\0"), TypeLibType((short)2), ClassInterface((short)0)]
+    [ComSourceInterfaces("NorvoRa.__xnErrors\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class xnErrorsClass : _xnErrors, xnErrors, __xnErrors_Event
     {
         [DispId(0x60030010), MethodImpl(MethodImplOptions.InternalCall)]
@@ -56,7 +56,7 @@ namespace NorvoRa
         public virtual extern event __xnErrors_OnErrorEventHandler OnError;
     }
 
-    [Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType((short)0x10)]
+    [Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComImport]
     public interface xnErrors___v0
     {

@@ -5,7 +5,7 @@ namespace WelraVan
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [Guid("1A33180A-BA5F-4D1F-B0ED-A14D4A8FE485"), TypeLibType((short) 0x1090), ComImport, InterfaceType((short) 2)]
+    [Guid("1A33180A-BA5F-4D1F-B0ED-A14D4A8FE485"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnDialogs
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

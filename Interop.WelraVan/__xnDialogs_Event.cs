@@ -2,7 +2,7 @@ namespace WelraVan
 {
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface __xnDialogs_Event
     {
         event __xnDialogs_WMCommandEventHandler WMCommand;

@@ -3,7 +3,7 @@ namespace WelraVan
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [TypeLibType((short) 0x10)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class __xnDialogs_SinkHelper : __xnDialogs
     {

@@ -5,7 +5,7 @@ namespace WelraVan
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [Guid("4B3097B1-72BB-4C61-A438-BFA4F1A390CC"), InterfaceType((short) 2), TypeLibType((short) 0x1090), ComImport]
+    [Guid("4B3097B1-72BB-4C61-A438-BFA4F1A390CC"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface __xnTimer
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
