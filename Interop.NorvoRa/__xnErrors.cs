@@ -40,9 +40,7 @@ namespace NorvoRa
                     this.Init();
                 }
                 __xnErrors_SinkHelper element = new __xnErrors_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(element, out pdwCookie);
-                element.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(element, out element.m_dwCookie);
                 element.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(element);
             }
@@ -83,10 +81,8 @@ namespace NorvoRa
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
             var IID_xnErrors_Event = new Guid(new byte[] { 0x8a, 0x4c, 0x80, 0xbd, 0x72, 0xa3, 0x9d, 0x41, 0xb7, 0xaf, 0x47, 0xb7, 0xcf, 0x9b, 0xfb, 0x7d });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_xnErrors_Event, out ppCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_xnErrors_Event, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -29,12 +29,10 @@ namespace WelraVan
         }
         private void Init()
         {
-            IConnectionPoint rClient = null;
             Guid id = new Guid(new byte[] { 
                 10, 0x18, 0x33, 0x1a, 0x5f, 0xba, 0x1f, 0x4d, 0xb0, 0xed, 0xa1, 0x4d, 0x4a, 0x8f, 0xe4, 0x85
                  });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out rClient);
-            this.m_ConnectionPoint = (IConnectionPoint) rClient;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
         public void add_WMCommand(__xnDialogs_WMCommandEventHandler handler)
@@ -45,9 +43,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_WMCommandDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -100,9 +96,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_InitDialogDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -155,9 +149,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FileChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -210,9 +202,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FolderChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -265,9 +255,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogOKDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -320,9 +308,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_TypeChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -375,9 +361,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogCloseDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }

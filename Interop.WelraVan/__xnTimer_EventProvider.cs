@@ -23,12 +23,10 @@ namespace WelraVan
         }
         private void Init()
         {
-            IConnectionPoint refObj = null;
             Guid id = new Guid(new byte[] { 
                 0xb1, 0x97, 0x30, 0x4b, 0xbb, 0x72, 0x61, 0x4c, 0xa4, 0x38, 0xbf, 0xa4, 0xf1, 0xa3, 0x90, 0xcc
                  });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out refObj);
-            this.m_ConnectionPoint = (IConnectionPoint) refObj;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
         public void add_OnTimer(__xnTimer_OnTimerEventHandler handler)
@@ -39,9 +37,7 @@ namespace WelraVan
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 __xnTimer_SinkHelper helper = new __xnTimer_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnTimerDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
