@@ -39,10 +39,10 @@ namespace NorvoRa
                 {
                     this.Init();
                 }
-                __xnErrors_SinkHelper element = new __xnErrors_SinkHelper();
-                this.m_ConnectionPoint.Advise(element, out element.m_dwCookie);
-                element.m_OnErrorDelegate = handler;
-                this.m_aEventSinkHelpers.Add(element);
+                __xnErrors_SinkHelper helper = new __xnErrors_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnErrorDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {

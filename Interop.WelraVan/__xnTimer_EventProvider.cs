@@ -17,9 +17,9 @@ namespace WelraVan
         event __xnTimer_OnTimerEventHandler __xnTimer_Event.OnTimer { add { add_OnTimer(value); } remove { remove_OnTimer(value); } }
 
         // Methods
-        public __xnTimer_EventProvider(object parameter)
+        public __xnTimer_EventProvider(object pointContainer)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer) parameter;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) pointContainer;
         }
         private void Init()
         {
